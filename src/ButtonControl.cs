@@ -4,7 +4,6 @@ namespace ButtonControl
     using Autofac;
     using Common;
     using Common._3dpControl;
-    using ImageControl;
     using Inspector.UI;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
@@ -12,16 +11,13 @@ namespace ButtonControl
     using System.ComponentModel;
     using System;
     using Tomato.Exceptions;
-    using Tomato.Serialization;
     using UICommon._3dpControl;
     using UICommon._3dpControl.ControlTransition;
-    using UICommon._3dpControl.Events;
     using UICommon._3dpControl.Serialization;
     using UICommon._3dpControl.State;
     using UICommon.Serialize;
     using UnityEngine;
     using UnityEngine.UI;
-    using UnityText;
 
     /// <summary>
     /// Button part registered under ButtonControlInfo.ControlType; its text and icon are shown

@@ -2,7 +2,6 @@ namespace ButtonControl
 {
     using Common;
     using Common._3dpControl;
-    using ImageControl;
     using System;
     using Autofac;
     using Tomato.Exceptions;

@@ -1,12 +1,9 @@
 namespace ButtonControl
 {
     using Autofac;
-    using Common._3dpControl.Events;
     using OwnBuilt.UI;
     using UICommon._3dpControl;
     using UICommon._3dpControl.ControlTransition;
-    using UICommon._3dpControl.Event.Designer;
-    using UICommon._3dpControl.Event.Player;
     using UICommon._3dpControl.State;
     using UnityEngine;
 

@@ -1,0 +1,6 @@
+namespace Common._3dpControl
+{
+    public interface IControl
+    {
+    }
+}

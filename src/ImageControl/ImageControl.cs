@@ -1,0 +1,9 @@
+namespace ImageControl
+{
+    using Common._3dpControl;
+
+    public class ImageControl : Control
+    {
+        public string AssetName { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ImageControl
+{
+    public class ImageSkinDefine
+    {
+        public string AssetName { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Inspector.UI
+{
+    using System;
+
+    public class InspectorLabelAttribute : Attribute
+    {
+        public InspectorLabelAttribute(string label)
+        {
+            Label = label;
+        }
+
+        public string Label { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace OwnBuilt.UI
+{
+    public enum ButtonStyle
+    {
+        Label,
+        Icon,
+        IconLabel
+    }
+}

@@ -1,0 +1,9 @@
+namespace OwnBuilt.UI
+{
+    using UnityEngine;
+
+    public class TextSelectableColor : MonoBehaviour
+    {
+        public ColorBlock ColorBlock { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Tomato.Modularity
+{
+    public interface IModule
+    {
+        void Initialize(object parameter);
+    }
+}

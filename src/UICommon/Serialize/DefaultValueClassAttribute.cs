@@ -1,0 +1,8 @@
+namespace UICommon.Serialize
+{
+    using System;
+
+    public class DefaultValueClassAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace UICommon._3dpControl.Serialization
+{
+    using Common._3dpControl;
+    using Newtonsoft.Json.Linq;
+    using System;
+
+    public interface INestedContrtolDeserialize
+    {
+        IControl OnNestedControlDeserialize(Type memberType, string memberName, JObject jObject);
+    }
+}

@@ -1,0 +1,8 @@
+namespace UnityText
+{
+    using Common._3dpControl;
+
+    public class UnityText : Control
+    {
+    }
+}
