@@ -25,7 +25,7 @@ namespace ButtonControl
     /// </summary>
     [DefaultValueClass]
     [Register(typeof(IControl), ButtonControlInfo.ControlType)]
-    public class ButtonControl : Control,INestedContrtolDeserialize
+    public class ButtonControl : Control,INestedControlDeserialize
     {
         /// <summary>
         /// Excluded from JSON so listeners are not serialized; OnAwake forwards every Unity Button

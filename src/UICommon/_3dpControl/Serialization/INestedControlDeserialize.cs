@@ -4,7 +4,7 @@ namespace UICommon._3dpControl.Serialization
     using Newtonsoft.Json.Linq;
     using System;
 
-    public interface INestedContrtolDeserialize
+    public interface INestedControlDeserialize
     {
         IControl OnNestedControlDeserialize(Type memberType, string memberName, JObject jObject);
     }
