@@ -48,10 +48,9 @@ namespace ButtonControl
             // The button is added before the image so OnAwake has set up ButtonExtension before
             // any style is applied.
             var buttonControl = controlTemplate.AddComponentAndInitialize<ButtonControl>();
-            var imageControl = MountImage(controlTemplate);
             // The background image is mounted on the template's own GameObject, which the skin
             // later targets.
-            buttonControl.ImageControl = (ImageControl.ImageControl)imageControl;
+            buttonControl.ImageControl = (ImageControl.ImageControl)MountImage(controlTemplate);
             buttonControl.TextControl = textControlFactory.Mount(textTransform.gameObject) as UnityText.UnityText;
             return buttonControl;
         }
